@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -35,7 +36,7 @@ public static class Sahne
         }
         else
         {
-            Object.Instantiate(Engine.objects.First(o => o.name == ad), new Vector3(0f, 6f, 0f), new Quaternion());
+            UnityEngine.Object.Instantiate(Engine.objects.First(o => o.name == ad), new Vector3(0f, 6f, 0f), new Quaternion());
         }
     }
 
@@ -45,4 +46,23 @@ public static class Sahne
         Firlat(ad);
         Komutlar(komut + " " + ad);
     }
+
+    // What the commands print: sounds, ads and the leaderboard.
+    public static string Yazilan(Action oynat)
+    {
+        TextWriter onceki = Console.Out;
+        StringWriter yazilan = new StringWriter();
+        Console.SetOut(yazilan);
+        try
+        {
+            oynat();
+        }
+        finally
+        {
+            Console.SetOut(onceki);
+        }
+        return yazilan.ToString();
+    }
+
+    public static GameObject Bul(string ad) => Engine.objects.First(o => o.name == ad);
 }
