@@ -80,7 +80,7 @@ public static class Oyun
 
         //Tutamaç ve on iki görünümü; hepsi aynı yazıları, kalpleri ve sesleri paylaşır.
         tutamac = Obje("Tutamac");
-        tutamac.AddComponent<TouchControl>().player = tutamac;
+        tutamac.AddComponent<TouchControl>();
         Text score = Yazi("ScoreText", null), gameOver = Yazi("GameOverText", null), combo = Yazi("ComboCountText", null), deneme = Yazi("Denemetext", null);
         GameObject kalp1 = Arayuz("kalp1", null, true), kalp2 = Arayuz("kalp2", null, true), kalp3 = Arayuz("kalp3", null, true);
         AudioSource[] sesler = new[] { "Yakalamasesi", "YakalamaSesiSaat", "YakalamaSesiMeteor", "YakalamaSesiOzelTop" }

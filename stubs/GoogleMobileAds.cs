@@ -6,8 +6,6 @@ namespace GoogleMobileAds.Api
 {
     public class Reward
     {
-        public string Type = "";
-        public double Amount;
     }
 
     public class InterstitialAd
