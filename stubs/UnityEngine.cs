@@ -319,16 +319,27 @@ namespace UnityEngine
         // The host may name another file.
         public static string path = "PlayerPrefs.txt";
 
-        static Dictionary<string, int> Oku() => File.Exists(path)
-            ? File.ReadAllLines(path).Select(s => s.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
-            : new Dictionary<string, int>();
+        static string okunan;
+        static Dictionary<string, int> degerler;
+
+        // The file is read once for each path, and written on every SetInt.
+        static Dictionary<string, int> Oku()
+        {
+            if (okunan != path)
+            {
+                okunan = path;
+                degerler = File.Exists(path)
+                    ? File.ReadAllLines(path).Select(s => s.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+                    : new Dictionary<string, int>();
+            }
+            return degerler;
+        }
 
         public static int GetInt(string key) => Oku().TryGetValue(key, out int deger) ? deger : 0;
 
         public static void SetInt(string key, int value)
         {
-            Dictionary<string, int> degerler = Oku();
-            degerler[key] = value;
+            Oku()[key] = value;
             File.WriteAllLines(path, degerler.Select(p => p.Key + "=" + p.Value));
         }
     }
