@@ -6,9 +6,9 @@ using UnityEngine;
 public class scroll : MonoBehaviour
 {
     /// <summary>
-    /// The starting position is stored as a Vector2, so writing it back resets z to 0.
+    /// The starting position, z included, so the object keeps its depth.
     /// </summary>
-    private Vector2 startpos;
+    private Vector3 startpos;
     private float scroolSpeed = -5f;
     // Start is called before the first frame update
     void Start()
@@ -21,6 +21,6 @@ public class scroll : MonoBehaviour
         // Repeat keeps the offset in the range 0 to 20. With a speed of -5, at t = 1 the offset is
         // Repeat(-5, 20) = 15, so the object jumps upward and then slides down.
         float newpos = Mathf.Repeat(Time.time * scroolSpeed, 20);
-        transform.position = startpos + Vector2.up * newpos;
+        transform.position = startpos + Vector3.up * newpos;
     }
 }

@@ -259,6 +259,7 @@ namespace UnityEngine
     public struct Vector3
     {
         public float x, y, z;
+        public static Vector3 up => new Vector3(0f, 1f, 0f);
 
         public Vector3(float x, float y, float z)
         {
@@ -267,23 +268,20 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0f);
+        public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+        public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
     }
 
     public struct Vector2
     {
         public float x, y;
-        public static Vector2 up => new Vector2(0f, 1f);
 
         public Vector2(float x, float y)
         {
             this.x = x;
             this.y = y;
         }
-
-        public static Vector2 operator +(Vector2 a, Vector2 b) => new Vector2(a.x + b.x, a.y + b.y);
-        public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
     }
 
     public struct Quaternion
