@@ -122,7 +122,7 @@ public class Spawn : MonoBehaviour
             for (int j = 0; j < uretileceknesnesayisi; j++)
             {
                 GameObject NesneKopyasi = Instantiate(UretilecekNesneler[i], this.transform.position,
-                    this.transform.rotation, UretilenObjeler) as GameObject;
+                    this.transform.rotation, UretilenObjeler);
                 NesneKopyasi.SetActive(false);
                 UretilenNesneler.Add(NesneKopyasi);
             }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -319,7 +318,7 @@ public class TutamacChange : MonoBehaviour
                 Eminmisin_Panel.SetActive(false);
                 // Example: confirming skin 5 gives i = 3, which takes fiyatlar[3], and that value
                 // should be 500 to match Select_Tutamac_5.
-                money -= Convert.ToInt32(fiyatlar[i]);
+                money -= fiyatlar[i];
                 moneyText.text = money.ToString();
                 moneyTextMainMenu.text = money.ToString();
                 break;
